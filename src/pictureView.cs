@@ -17,7 +17,7 @@ namespace SolnoVia
     {
         Android.App.AlertDialog _progressBarDialog;
         TextView tvMsg;
-        DynamicImageView view;
+        ScaleImageView view;
       
         /// <summary>
         /// Touch state is NONE, DRAG (one finger) or ZOOM (two fingers). It decides how a Move
@@ -43,6 +43,8 @@ namespace SolnoVia
             FindViewById<Button>(Resource.Id.cmdBack).Click += cmdBack;
             FindViewById<Button>(Resource.Id.PictureViewRotateLeft).Click += PictureViewRotateLeft;
             FindViewById<Button>(Resource.Id.PictureViewRotateRight).Click += PictureViewRotateRight;
+            view = FindViewById<ScaleImageView>(Resource.Id.img_test);
+            view.Touch += Img_test_Touch;
 
 
         }
@@ -272,7 +274,7 @@ namespace SolnoVia
         {
             Matrix m = new Matrix();
             m.Set(matrix);
-            Drawable d = GetDrawable(Resource.Id.img_test);
+            Drawable d = view.Drawable;
             int width = d.IntrinsicWidth;
             int height = d.IntrinsicHeight;
             // The image bounds are mapped through the current matrix to find where they land on
