@@ -10,4 +10,4 @@ CREATE TABLE IF NOT EXISTS traduceri_lipsa (text TEXT PRIMARY KEY, androidID TEX
 
 INSERT OR IGNORE INTO zone (id, nume) VALUES (1, 'Centru'), (2, 'Nord'), (3, 'Sud');
 INSERT OR IGNORE INTO categorii (id, nume) VALUES (1, 'Groapa in asfalt'), (2, 'Iluminat public'), (3, 'Gunoi');
-INSERT OR IGNORE INTO traduceri (textOriginal, textTradus) VALUES ('poza', 'Picture'), ('Inapoi', 'Back'), ('stanga', 'Left'), ('dreapta', 'Right');
+INSERT OR IGNORE INTO traduceri (textOriginal, textTradus) VALUES ('poza', 'Picture'), ('Inapoi', 'Back'), ('stanga', 'Left');
