@@ -23,7 +23,7 @@ namespace SolnoVia.Tests
             Assert.Equal(Android.OS.Process.MyPid(), diverse.mainPID);
             Assert.Equal(64, service.ForegroundId);
             Assert.Equal(Resource.Drawable.Icon, service.ForegroundNotification.Icon);
-            Assert.Equal("Landario service", service.ForegroundNotification.TickerText);
+            Assert.Equal(new[] { "Landario service", "Landario", "Landario service" }, new[] { service.ForegroundNotification.TickerText, service.ForegroundNotification.ContentTitle, service.ForegroundNotification.ContentText });
             Assert.Same(diverse._mainIntent, service.ForegroundNotification.ContentIntent.Intent);
             Assert.Contains((LocationManager.GpsProvider, 0L, 0f, (ILocationListener)service), diverse._locationManager.Updates);
             Assert.Equal(StartCommandResult.NotSticky, service.OnStartCommand(diverse._gpsServiceIntent, 0, 2));
