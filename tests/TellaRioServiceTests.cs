@@ -42,6 +42,7 @@ namespace SolnoVia.Tests
             Assert.Equal(new[] { "device-1", "Nord" }, new[] { registered.id, registered.nume });
             var zone = service.VerificareDevice("device-1", "phone").lista.Single();
             Assert.Equal(new[] { "2", "Nord" }, new[] { zone.id, zone.nume });
+            Assert.Equal("phone", service.ExecuteSQLDS("SELECT descriere FROM terminale WHERE androidID = 'device-1'").Single().Single());
             Assert.Equal("OK", service.Ping("device-1", "ana").raspuns);
             Assert.Throws<SoapException>(() => service.RegisterTerminal("device-2", "99", ""));
         }
