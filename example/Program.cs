@@ -37,13 +37,13 @@ class Program
 
         diverse.imagineLocala = Bitmap.CreateBitmap(4, 3, Bitmap.Config.Argb8888);
         var screen = (pictureView)new Instrumentation().StartActivitySync(new Intent(main, typeof(pictureView)));
-        var buttons = new[] { Resource.Id.cmdBack, Resource.Id.PictureViewRotateLeft, Resource.Id.PictureViewRotateRight }.Select(id => screen.FindViewById<Button>(id));
+        var buttons = new[] { Resource.Id.cmdBack, Resource.Id.PictureViewRotateLeft, Resource.Id.PictureViewRotateRight }.Select(id => screen.FindViewById<Button>(id)).ToArray();
         Console.WriteLine("pictureView: \"" + screen.Window.Title + "\", buttons " + string.Join(" | ", buttons.Select(b => b.Text)) + ", picture " + Size());
-        buttons.Last().PerformClick();
+        buttons[2].PerformClick();
         Console.WriteLine("Rotate right: picture " + Size());
-        buttons.ElementAt(1).PerformClick();
+        buttons[1].PerformClick();
         Console.WriteLine("Rotate left: picture " + Size());
-        buttons.First().PerformClick();
+        buttons[0].PerformClick();
         Console.WriteLine("Back: finishing " + screen.IsFinishing);
         server.TrimiteTraduceriLipsa(device, diverse.traduceri_lipsa.ToArray());
         Console.WriteLine("TrimiteTraduceriLipsa: " + string.Join(", ", diverse.traduceri_lipsa));

@@ -46,11 +46,6 @@ namespace Android.App
 
         public virtual void OnBackPressed()
         {
-            Finish();
-        }
-
-        public void Finish()
-        {
             IsFinishing = true;
         }
 
@@ -82,7 +77,7 @@ namespace Android.App
 
         public void RemoveTask(Intent rootIntent)
         {
-            foreach (var service in new List<Service>(Service.Running.Values))
+            foreach (var service in Service.Running.Values)
                 service.OnTaskRemoved(rootIntent);
         }
     }

@@ -181,10 +181,10 @@ namespace Android.Graphics
 
 namespace Android.Graphics.Drawables
 {
-    public class Drawable
+    public abstract class Drawable
     {
-        public virtual int IntrinsicWidth => -1;
-        public virtual int IntrinsicHeight => -1;
+        public abstract int IntrinsicWidth { get; }
+        public abstract int IntrinsicHeight { get; }
     }
 
     public class BitmapDrawable : Drawable

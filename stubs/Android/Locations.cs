@@ -44,7 +44,7 @@ namespace Android.Locations
 
         public void SetTestProviderLocation(string provider, Location location)
         {
-            foreach (var update in Updates.ToArray())
+            foreach (var update in Updates)
                 if (update.Provider == provider)
                     update.Listener.OnLocationChanged(location);
         }

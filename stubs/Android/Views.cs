@@ -24,17 +24,14 @@ namespace Android.Views
         public event EventHandler Click;
         public event EventHandler<TouchEventArgs> Touch;
 
-        public bool PerformClick()
+        public void PerformClick()
         {
             Click?.Invoke(this, EventArgs.Empty);
-            return Click != null;
         }
 
-        public bool DispatchTouchEvent(MotionEvent e)
+        public void DispatchTouchEvent(MotionEvent e)
         {
-            var args = new TouchEventArgs(true, e);
-            Touch?.Invoke(this, args);
-            return Touch != null && args.Handled;
+            Touch?.Invoke(this, new TouchEventArgs(e));
         }
 
         public virtual T FindViewById<T>(int id) where T : View
@@ -44,13 +41,11 @@ namespace Android.Views
 
         public class TouchEventArgs : EventArgs
         {
-            public TouchEventArgs(bool handled, MotionEvent e)
+            public TouchEventArgs(MotionEvent e)
             {
-                Handled = handled;
                 Event = e;
             }
 
-            public bool Handled { get; set; }
             public MotionEvent Event { get; }
         }
     }

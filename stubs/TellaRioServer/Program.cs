@@ -17,7 +17,7 @@ namespace TellaRioServer
 {
     public class Program
     {
-        public const string DefaultUrl = "http://localhost:8877/SolnoViaWS/caltarex.TellaRioService.svc";
+        const string DefaultUrl = "http://localhost:8877/SolnoViaWS/caltarex.TellaRioService.svc";
         static readonly XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/", tns = "http://tempuri.org/";
         static readonly XNamespace dc = "http://schemas.datacontract.org/2004/07/caltarex", arrays = "http://schemas.microsoft.com/2003/10/Serialization/Arrays";
         SqliteConnection db;
