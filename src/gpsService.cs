@@ -51,6 +51,7 @@ namespace SolnoVia
                 {
                     diverse._wdTimer.Dispose();
                 } 
+                diverse._locationManager.RemoveUpdates(this);
             }
             catch { }
         }

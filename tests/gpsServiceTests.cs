@@ -58,15 +58,16 @@ namespace SolnoVia.Tests
         }
 
         [Fact]
-        public void StopServiceDisposesTimer()
+        public void StopServiceDisposesTimerAndRemovesUpdates()
         {
-            Launch();
+            var service = Launch();
             bool disposed = false;
             diverse._wdTimer = new Timer();
             diverse._wdTimer.Disposed += (sender, e) => disposed = true;
             new Activity().StopService(diverse._gpsServiceIntent);
             Assert.True(disposed);
             Assert.Empty(Service.Running);
+            Assert.DoesNotContain(diverse._locationManager.Updates, update => update.Listener == service);
         }
     }
 }

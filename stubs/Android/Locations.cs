@@ -42,6 +42,11 @@ namespace Android.Locations
             Updates.Add((provider, minTime, minDistance, listener));
         }
 
+        public void RemoveUpdates(ILocationListener listener)
+        {
+            Updates.RemoveAll(update => update.Listener == listener);
+        }
+
         public void SetTestProviderLocation(string provider, Location location)
         {
             foreach (var update in Updates)
