@@ -30,7 +30,7 @@ namespace Android.Locations
     {
         public const string GpsProvider = "gps";
 
-        /// <summary>Every RequestLocationUpdates call, in order.</summary>
+        /// <summary>The RequestLocationUpdates calls that no RemoveUpdates has dropped, in order.</summary>
         public readonly List<(string Provider, long MinTime, float MinDistance, ILocationListener Listener)> Updates = new List<(string, long, float, ILocationListener)>();
 
         internal LocationManager()
