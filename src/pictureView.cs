@@ -115,7 +115,7 @@ namespace SolnoVia
                     catch
                     {
                         var dialogBuilder = new Android.App.AlertDialog.Builder(this);
-                        var dialogView = ((LayoutInflater)(((Android.Content.Context)this).GetSystemService("layout_inflater"))).Inflate(Resource.Layout.custom_messagebox, null);
+                        var dialogView = ((LayoutInflater)GetSystemService("layout_inflater")).Inflate(Resource.Layout.custom_messagebox, null);
                         dialogBuilder.SetView(dialogView);
                         dialogBuilder.SetCancelable(false); // Can't press back or click outside to close.
                         tvMsg = dialogView.FindViewById<TextView>(Resource.Id.textView1);
@@ -126,7 +126,7 @@ namespace SolnoVia
                 else
                 {
                     var dialogBuilder = new Android.App.AlertDialog.Builder(this);
-                    var dialogView = ((LayoutInflater)(((Android.Content.Context)this).GetSystemService("layout_inflater"))).Inflate(Resource.Layout.custom_messagebox, null);
+                    var dialogView = ((LayoutInflater)GetSystemService("layout_inflater")).Inflate(Resource.Layout.custom_messagebox, null);
                     dialogBuilder.SetView(dialogView);
                     dialogBuilder.SetCancelable(false); // Can't press back or click outside to close.
                     tvMsg = dialogView.FindViewById<TextView>(Resource.Id.textView1);
@@ -175,7 +175,7 @@ namespace SolnoVia
         {
             float x = eventA.GetX(0) - eventA.GetX(1);
             float y = eventA.GetY(0) - eventA.GetY(1);
-            return (float)Math.Sqrt((double)(x * x + y * y));
+            return (float)Math.Sqrt(x * x + y * y);
         }
         PointF middle(MotionEvent eventB)
         {
