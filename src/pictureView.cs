@@ -171,16 +171,16 @@ namespace SolnoVia
         /// <summary>
         /// Uses pointers 0 and 1, so the event must carry at least two pointers.
         /// </summary>
-        float distance(MotionEvent eventA)
+        float distance(MotionEvent motionEvent)
         {
-            float x = eventA.GetX(0) - eventA.GetX(1);
-            float y = eventA.GetY(0) - eventA.GetY(1);
+            float x = motionEvent.GetX(0) - motionEvent.GetX(1);
+            float y = motionEvent.GetY(0) - motionEvent.GetY(1);
             return (float)Math.Sqrt(x * x + y * y);
         }
-        PointF middle(MotionEvent eventB)
+        PointF middle(MotionEvent motionEvent)
         {
-            float x = eventB.GetX(0) + eventB.GetX(1);
-            float y = eventB.GetY(0) + eventB.GetY(1);
+            float x = motionEvent.GetX(0) + motionEvent.GetX(1);
+            float y = motionEvent.GetY(0) + motionEvent.GetY(1);
             return new PointF(x / 2f, y / 2f);
         }
         void Img_test_Touch(object sender, View.TouchEventArgs e)
