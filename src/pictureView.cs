@@ -298,7 +298,7 @@ namespace SolnoVia
                 }
                 else if (rectf.Top > 0)
                 {
-                    deltaY = -rectf.Top + 0;
+                    deltaY = -rectf.Top;
                 }
                 else if (rectf.Bottom < screenHeight)
                 {
@@ -318,7 +318,7 @@ namespace SolnoVia
                 }
                 else if (rectf.Left > 0)
                 {
-                    deltaX = -rectf.Left + 0;
+                    deltaX = -rectf.Left;
                 }
                 else if (rectf.Right < screenWidth)
                 {
